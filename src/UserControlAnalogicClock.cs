@@ -90,12 +90,10 @@ namespace ControlAnalogicClock
             g.TranslateTransform(CLOCK_WIDHT / 2, CLOCK_HEIGHT / 2, MatrixOrder.Append);
             //Reference time
             int hour, min, sec;
-            // Each of these three calls reads DateTime.Now separately, so if a second, minute or
-            // hour rolls over between two of the reads, the hands are drawn from a mix of two
-            // times.
-            hour = DateTime.Now.Hour;
-            min = DateTime.Now.Minute;
-            sec = DateTime.Now.Second;
+            DateTime now = DateTime.Now;
+            hour = now.Hour;
+            min = now.Minute;
+            sec = now.Second;
             //Defines colors to be used in the creation of hands
             SolidBrush blackBrush = new SolidBrush(Color.Black);
             SolidBrush greyBrush = new SolidBrush(Color.DarkGray);
