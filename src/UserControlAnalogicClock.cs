@@ -55,6 +55,8 @@ namespace ControlAnalogicClock
             {
                 components.Dispose();
             }
+            if (disposing)
+                timer1.Dispose();
             base.Dispose(disposing);
         }
 
@@ -146,6 +148,8 @@ namespace ControlAnalogicClock
             blackBrush.Dispose();
             greyBrush.Dispose();
             secPen.Dispose();
+            CupH.Dispose();
+            CupM.Dispose();
         }
         #endregion
         #endregion
