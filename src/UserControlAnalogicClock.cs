@@ -9,11 +9,11 @@ namespace ControlAnalogicClock
     public class UserControlAnalogicClock : System.Windows.Forms.UserControl
     {
         /// <summary>
-        /// Never read; the origin is moved to CLOCK_WIDHT/2, CLOCK_HEIGHT/2 instead.
+        /// Never read; the origin is moved to CLOCK_WIDTH/2, CLOCK_HEIGHT/2 instead.
         /// </summary>
         const int MIDX = 60;	// Midpoint of clock
         const int MIDY = 60;
-        const int CLOCK_WIDHT = 180;    // size of Forms area
+        const int CLOCK_WIDTH = 180;    // size of Forms area
         const int CLOCK_HEIGHT = 180;
 
         // timer that triggers the redraw of the clock
@@ -89,7 +89,7 @@ namespace ControlAnalogicClock
         {
             Graphics g = e.Graphics;
             //Moves the coordinate system origin
-            g.TranslateTransform(CLOCK_WIDHT / 2, CLOCK_HEIGHT / 2, MatrixOrder.Append);
+            g.TranslateTransform(CLOCK_WIDTH / 2, CLOCK_HEIGHT / 2, MatrixOrder.Append);
             //Reference time
             int hour, min, sec;
             DateTime now = DateTime.Now;
