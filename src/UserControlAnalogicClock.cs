@@ -34,12 +34,12 @@ namespace ControlAnalogicClock
 
             // This overrides the 184×184 size that InitializeComponent sets.
             this.Size = new Size(256, 240);
-            this.Paint += new PaintEventHandler(f1_paint);
+            this.Paint += new PaintEventHandler(Clock_Paint);
             timer1.Enabled = true;
             timer1.Interval = 1000;
             timer1.Start();
             timer1.Tick += new EventHandler(Timer_Tick);
-            // Together, these styles make every paint go through f1_paint, off-screen, which stops
+            // Together, these styles make every paint go through Clock_Paint, off-screen, which stops
             // flicker on the once-per-second Invalidate.
             this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             this.SetStyle(ControlStyles.UserPaint, true);
@@ -85,7 +85,7 @@ namespace ControlAnalogicClock
 
         #region SELF Programmed Methods
         #region PAINT
-        private static void f1_paint(System.Object sender, System.Windows.Forms.PaintEventArgs e)
+        private static void Clock_Paint(System.Object sender, System.Windows.Forms.PaintEventArgs e)
         {
             Graphics g = e.Graphics;
             //Moves the coordinate system origin
