@@ -118,38 +118,38 @@ namespace ControlAnalogicClock
 
             //-----------------------------------------------------------------------
             //Creates the hour hand. The hour hand is composed by three points
-            GraphicsPath CupH = new GraphicsPath();
+            GraphicsPath hourHand = new GraphicsPath();
             // The tip plus two base points, 5 pixels each side of the center along the line at
             // right angles to the hand. The tip is repeated at the end to close the shape.
-            Point[] hourCupSpectrum = {
+            Point[] hourHandPoints = {
  new Point((int) (40 * System.Math.Sin(ph)), (int) (-40 * System.Math.Cos(ph))), new Point((int) (-5 * System.Math.Cos(ph)),
     (int) (-5 * System.Math.Sin(ph))), new Point((int) (5 * System.Math.Cos(ph)), (int) (5 * System.Math.Sin(ph))), new Point((int) (40 * System.Math.Sin(ph)), (int) (-40 * System.Math.Cos(ph)))
             };
-            CupH.AddPolygon(hourCupSpectrum);
-            g.FillPath(blackBrush, CupH);
+            hourHand.AddPolygon(hourHandPoints);
+            g.FillPath(blackBrush, hourHand);
             // A disc of radius 5 covers the center where the hand bases meet.
             g.FillEllipse(blackBrush, -5, -5, 10, 10);
             //-----------------------------------------------------------------------
             //Similarly, the previos raciocionio is used to the minite hand
-            GraphicsPath CupM = new GraphicsPath();
-            Point[] minuteCup = {
+            GraphicsPath minuteHand = new GraphicsPath();
+            Point[] minuteHandPoints = {
  new Point((int) (50 * System.Math.Sin(pm)), (int) (-50 * System.Math.Cos(pm))), new Point((int) (-5 * System.Math.Cos(pm)),
     (int) (-5 * System.Math.Sin(pm))), new Point((int) (5 * System.Math.Cos(pm)), (int) (5 * System.Math.Sin(pm))), new Point((int) (50 * System.Math.Sin(pm)), (int) (-50 * System.Math.Cos(pm)))
             };
-            CupM.AddPolygon(minuteCup);
-            g.FillPath(greyBrush, CupM);
+            minuteHand.AddPolygon(minuteHandPoints);
+            g.FillPath(greyBrush, minuteHand);
             g.FillEllipse(greyBrush, -5, -5, 10, 10);
 
             // The second hand has no shape; it is a single 2-pixel line of length 50.
-            Point Ponteiro1 = new Point((int) (50 * System.Math.Sin(ps)), (int) (-50 * System.Math.Cos(ps)));
-            g.DrawLine(secPen, CENTER, Ponteiro1);
+            Point secondHandTip = new Point((int) (50 * System.Math.Sin(ps)), (int) (-50 * System.Math.Cos(ps)));
+            g.DrawLine(secPen, CENTER, secondHandTip);
             //-----------------------------------------------------------------------
             //Releases the resources
             blackBrush.Dispose();
             greyBrush.Dispose();
             secPen.Dispose();
-            CupH.Dispose();
-            CupM.Dispose();
+            hourHand.Dispose();
+            minuteHand.Dispose();
         }
         #endregion
         #endregion
